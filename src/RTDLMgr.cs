@@ -17,6 +17,7 @@ namespace BrilaLix.hyperDroid.Common
             // A missing value yields the "null" default, so a machine with no stored state counts
             // as installed.
             string rtdlStatus = (string)rKeyBstk.GetValue("RTDLMgrState", "null");
+            rKeyBstk.Close();
             Logger.Debug("In State " + rtdlStatus);
             // Only these three states count as complete; any other stored state, including an
             // unknown one, reports installation still in progress.
@@ -33,6 +34,7 @@ namespace BrilaLix.hyperDroid.Common
             // of starting a second copy.
             if (Utils.IsAlreadyRunning(Strings.RTDLMgrLockName, out rTDLMgrMutex))
             {
+                rTDLMgrMutex.Close();
                 Logger.Print("Bringing RTDLMgr to front");
                 Window.BringWindowToFront(Strings.RTDLMgrTitle, false);
                 return;
