@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using System.Web;
 using Microsoft.Win32;
 using BrilaLix.hyperDroid.Common.Interop;
 
@@ -50,7 +49,7 @@ namespace BrilaLix.hyperDroid.Common
             // A failed launch is logged and not rethrown, so callers never see the error.
             try
             {
-                System.Diagnostics.Process.Start(Path.Combine(strInstallDir, "HD-RTDLMgr.exe"));
+                Process.Start(Path.Combine(strInstallDir, "HD-RTDLMgr.exe"));
             }
             catch (Exception ex)
             {
