@@ -42,9 +42,9 @@ namespace BrilaLix.hyperDroid.Common
             rTDLMgrMutex.Close();
             Logger.Print("Launching RTDLMgr");
             string strInstallDir;
-            using (RegistryKey rKBstk = Registry.LocalMachine.OpenSubKey("Software\\BrilaLix"))
+            using (RegistryKey rKeyBstk = Registry.LocalMachine.OpenSubKey("Software\\BrilaLix"))
             {
-                strInstallDir = (string)rKBstk.GetValue("InstallDir");
+                strInstallDir = (string)rKeyBstk.GetValue("InstallDir");
             }
             // A failed launch is logged and not rethrown, so callers never see the error.
             try
